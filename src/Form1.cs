@@ -424,8 +424,8 @@ namespace CSharp_DNM100_Demo_5
                 return;
             }
 
-            BoardNo = Boardid;
             Ret = DNM100_CloseBoard((byte)BoardNo);
+            BoardNo = Boardid;
             if (Ret != DNMXS_NoError)
             {
                 SetMessage("Error: CloseModule " + Ret.ToString());

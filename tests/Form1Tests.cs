@@ -145,6 +145,25 @@ namespace CSharp_DNM100_Demo_5.Tests
         }
 
         [Fact]
+        public void Job3_SwitchingBoardClosesTheCurrentOne()
+        {
+            Start();
+            Click("pbActivateBoard");
+            ComboBox boards = Field<ComboBox>("cbxBoardId");
+            Assert.Contains("disconnection", Answer(() => boards.SelectedIndex = 1, DialogResult.No).Single());
+            Assert.Equal("0", boards.Text);
+            Assert.Equal(DNM100.DNMXS_NoError, DNM100.DNM100_GetMasterStatus(0));
+
+            Answer(() => boards.SelectedIndex = 1, DialogResult.Yes);
+            uint status = DNM100.DNM100_GetMasterStatus(0);
+            Assert.NotEqual(DNM100.DNMXS_NoError, status);
+            Assert.NotEqual(DNM100.DNMXS_Booting, status);
+            Assert.Equal("Master Status: ", Text("lbMasterStatus"));
+            Assert.True(Enabled("pbActivateBoard"));
+            Assert.False(Enabled("pbAutoScan"));
+        }
+
+        [Fact]
         public void Job4_ANewBaudRateAsksForAReset()
         {
             Start();
