@@ -336,10 +336,12 @@ namespace PISODNM100_CSharp
         public static uint DNM100_GetSearchedDevices(byte BoardNo, ref ushort TotalDevices, byte[] DesMACID,
             byte[] Type, ushort[] InputLen, ushort[] OutputLen)
         {
-            uint ret = DNM100_IsSearchOK(BoardNo);
+            Board board;
+            uint ret = Find(BoardNo, out board);
             if (ret != DNMXS_NoError)
-                return ret == DNMXS_NowScanning ? DNMXS_WrongState : ret;
-            Board board = boards.First(b => b.Id == BoardNo);
+                return ret;
+            if (!board.Searched || board.Scanning > 0)
+                return DNMXS_WrongState;
             TotalDevices = 0;
             foreach (Connection c in board.Bus.OrderBy(c => c.MacId))
             {

@@ -197,10 +197,10 @@ namespace CSharp_DNM100_Demo_5.Tests
         public void Job7_LoadScanListLeavesOutExplicitOnlyDevices()
         {
             Start();
-            AddDevices(0, 3);
+            AddDevices(3, 4);
             Field<DataGridView>("dgvConfigureTable").Rows.Clear();
             Click("pbLoadScanList");
-            Assert.Equal(new[] { "3 Poll 8 8" }, Rows("dgvConfigureTable"));
+            Assert.Equal(new[] { "13 Cyclic 4 4" }, Rows("dgvConfigureTable"));
         }
 
         [Fact]
