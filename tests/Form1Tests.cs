@@ -105,6 +105,14 @@ namespace CSharp_DNM100_Demo_5.Tests
             Click("pbAddDevice");
         }
 
+        /// <summary>Starts the program, adds MAC ID 3 to board 0's scan list and starts all devices.</summary>
+        void StartOneDevice()
+        {
+            Start();
+            AddDevices(0);
+            Click("pbStartAllDevice");
+        }
+
         void Attribute(string classId, string instanceId, string attributeId, string data)
         {
             Field<TextBox>("tbClassID").Text = classId;
@@ -279,9 +287,7 @@ namespace CSharp_DNM100_Demo_5.Tests
         [Fact]
         public void Job12_StopAllDeviceEndsTheIO()
         {
-            Start();
-            AddDevices(0);
-            Click("pbStartAllDevice");
+            StartOneDevice();
             Assert.Equal(new[] { "Stop all device success" }, Click("pbStopAllDevice"));
             Assert.Empty(Field<ComboBox>("cbxRemoteDeviceID").Items);
             Assert.False(Enabled("pbSetAttr") || Enabled("pbPauseIO"));
@@ -291,9 +297,7 @@ namespace CSharp_DNM100_Demo_5.Tests
         [Fact]
         public void Job13_SetAttributeWithHexIds()
         {
-            Start();
-            AddDevices(0);
-            Click("pbStartAllDevice");
+            StartOneDevice();
             Attribute("0x1", "0x1", "0x7", "0x41,0x42;");
             Assert.Empty(Click("pbSetAttr"));
             Assert.Equal("Success", Text("tbSetAttrResult"));
@@ -302,9 +306,7 @@ namespace CSharp_DNM100_Demo_5.Tests
         [Fact]
         public void Job14_GetAttributeReadsWhatWasSet()
         {
-            Start();
-            AddDevices(0);
-            Click("pbStartAllDevice");
+            StartOneDevice();
             Attribute("1", "1", "7", "0x41,0x42;");
             Click("pbSetAttr");
             Click("pbGetAttr");
@@ -330,9 +332,7 @@ namespace CSharp_DNM100_Demo_5.Tests
         public void AttributeInputIsCheckedBeforeSending(string button, string classId, string instanceId,
             string attributeId, string data, string notice)
         {
-            Start();
-            AddDevices(0);
-            Click("pbStartAllDevice");
+            StartOneDevice();
             Attribute(classId, instanceId, attributeId, data);
             Assert.StartsWith(notice, Click(button).Single());
             Assert.Equal("", Text("tbSetAttrResult") + Text("tbGetAttrByte"));
@@ -341,9 +341,7 @@ namespace CSharp_DNM100_Demo_5.Tests
         [Fact]
         public void Job15_PauseAndResumeADevice()
         {
-            Start();
-            AddDevices(0);
-            Click("pbStartAllDevice");
+            StartOneDevice();
             Assert.Equal(new[] { "Pause IO success" }, Click("pbPauseIO"));
             Assert.StartsWith("Pause IO Connection fail", Click("pbPauseIO").Single());
             Assert.Equal(new[] { "Resume IO success" }, Click("pbResumeIO"));
