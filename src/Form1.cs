@@ -491,6 +491,7 @@ namespace CSharp_DNM100_Demo_5
             if (Ret != DNMXS_NoError)
             {
                 SetMessage("Error: ClearAllConfig " + Ret.ToString());
+                return;
             }
             dgvConfigureTable.Rows.Clear();
             MessageBox.Show("Clear All Config Success!", "Notice");
@@ -582,6 +583,7 @@ namespace CSharp_DNM100_Demo_5
             if (Ret != DNMXS_NoError)
             {
                 SetMessage("Error: SearchAllDevices: " + Ret.ToString());
+                SetUiMode("Activate");
                 return;
             }
             
@@ -598,6 +600,7 @@ namespace CSharp_DNM100_Demo_5
             if (Ret != DNMXS_NoError)
             {
                 SetMessage("Error: SearchAllDevices: " + Ret.ToString());
+                SetUiMode("Activate");
                 return;
             }
 
@@ -608,6 +611,7 @@ namespace CSharp_DNM100_Demo_5
             if (Ret != DNMXS_NoError)
             {
                 SetMessage("Error: GetSearchedDevices: " + Ret.ToString());
+                SetUiMode("Activate");
                 return;
             }
 
@@ -688,6 +692,7 @@ namespace CSharp_DNM100_Demo_5
                 lbScanResult.Text = "Total Device: " + DeviceNums.ToString() ;
                 lbScanResult.BackColor = Color.SkyBlue;
                 SetUiMode("Activate");
+            dgvScanTable.CellContentClick -= new DataGridViewCellEventHandler(dgvScanTable_CellContentClick);
             dgvScanTable.CellContentClick += new DataGridViewCellEventHandler(dgvScanTable_CellContentClick);
         }
 
@@ -812,11 +817,14 @@ namespace CSharp_DNM100_Demo_5
                     IsSuccess = false;
                 }
                 if (!AddIOConnection(DesMacId, ConnectionType, DeviceInputLen, DeviceOutputLen))
+                {
                     IsSuccess = false;
+                    errorString = errorString ?? lbErrorMassage.Text;
+                }
                 // Reload Data Table
                 pbLoadScanList_Click(pbLoadScanList, EventArgs.Empty);
             }
-            // Only the text of the last AddDevice failure is kept for this label.
+            // The label shows the last AddDevice failure, or else the first AddIOConnection failure.
             if (!IsSuccess)
                 lbErrorMassage.Text = errorString;
             else
@@ -911,7 +919,8 @@ namespace CSharp_DNM100_Demo_5
                 num = dgvConfigureTable.Rows[i].Cells["ConfigColumn_MACID"].Value.ToString();
                 cbxRemoteDeviceID.Items.Add(num);
             }
-            cbxRemoteDeviceID.SelectedIndex = 0;
+            if (cbxRemoteDeviceID.Items.Count > 0)
+                cbxRemoteDeviceID.SelectedIndex = 0;
             MessageBox.Show("Start all device success", "Notice");
             SetUiMode("Start All Device");
             SetMessage("");
@@ -1052,12 +1061,12 @@ namespace CSharp_DNM100_Demo_5
         }
 
         /// <summary>
-        /// Decodes every byte of ByteArr as UTF-8 into one string.
+        /// Decodes the first ArrLen bytes of ByteArr as UTF-8 into one string.
         /// </summary>
         public string ByteArr2Str(byte[] ByteArr, UInt32 ArrLen)
         {
             Encoding encoder = Encoding.UTF8;
-            char[] tmpch = encoder.GetChars(ByteArr);
+            char[] tmpch = encoder.GetChars(ByteArr, 0, (int)ArrLen);
             return new string(tmpch);
         }
 

@@ -202,6 +202,20 @@ namespace CSharp_DNM100_Demo_5.Tests
         }
 
         [Fact]
+        public void ACardErrorIsShownAndLeavesTheFormUsable()
+        {
+            Start();
+            AddDevices(0);
+            DNM100.DNM100_CloseBoard(0);
+            Assert.Empty(Click("pbClearAllConfig"));
+            Assert.StartsWith("Error: ClearAllConfig ", Text("lbErrorMassage"));
+
+            Assert.Empty(Click("pbAutoScan"));
+            Assert.StartsWith("Error: SearchAllDevices: ", Text("lbErrorMassage"));
+            Assert.True(Enabled("pbAutoScan") && Enabled("pbClearAllConfig"));
+        }
+
+        [Fact]
         public void Job7_LoadScanListLeavesOutExplicitOnlyDevices()
         {
             Start();
@@ -285,6 +299,15 @@ namespace CSharp_DNM100_Demo_5.Tests
         }
 
         [Fact]
+        public void StartAllDeviceWithOnlyAnExplicitDeviceListsNoRemoteDevice()
+        {
+            Start();
+            AddDevices(3);
+            Assert.Equal(new[] { "Start all device success" }, Click("pbStartAllDevice"));
+            Assert.Empty(Field<ComboBox>("cbxRemoteDeviceID").Items);
+        }
+
+        [Fact]
         public void Job12_StopAllDeviceEndsTheIO()
         {
             StartOneDevice();
@@ -311,7 +334,7 @@ namespace CSharp_DNM100_Demo_5.Tests
             Click("pbSetAttr");
             Click("pbGetAttr");
             Assert.Equal("[0x41] [0x42] ", Text("tbGetAttrByte"));
-            Assert.Equal("AB", Text("tbGetAttrAscii").TrimEnd('\0'));
+            Assert.Equal("AB", Text("tbGetAttrAscii"));
 
             Attribute("1", "1", "8", "");
             Click("pbGetAttr");
