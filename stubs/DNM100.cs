@@ -294,12 +294,8 @@ namespace PISODNM100_CSharp
                     io.Add(new Connection { MacId = device.Key });
                 foreach (Connection c in io)
                 {
-                    DesMACID[TotalDevices] = c.MacId;
-                    Type[TotalDevices] = c.Type;
-                    InputLen[TotalDevices] = c.InputLen;
-                    OutputLen[TotalDevices] = c.OutputLen;
                     EPR[TotalDevices] = device.Value;
-                    TotalDevices++;
+                    Put(c, TotalDevices++, DesMACID, Type, InputLen, OutputLen);
                 }
             }
             return DNMXS_NoError;
@@ -344,14 +340,17 @@ namespace PISODNM100_CSharp
                 return DNMXS_WrongState;
             TotalDevices = 0;
             foreach (Connection c in board.Bus.OrderBy(c => c.MacId))
-            {
-                DesMACID[TotalDevices] = c.MacId;
-                Type[TotalDevices] = c.Type;
-                InputLen[TotalDevices] = c.InputLen;
-                OutputLen[TotalDevices] = c.OutputLen;
-                TotalDevices++;
-            }
+                Put(c, TotalDevices++, DesMACID, Type, InputLen, OutputLen);
             return DNMXS_NoError;
+        }
+
+        /// <summary>Writes one connection into entry n of the caller's arrays.</summary>
+        private static void Put(Connection c, int n, byte[] DesMACID, byte[] Type, ushort[] InputLen, ushort[] OutputLen)
+        {
+            DesMACID[n] = c.MacId;
+            Type[n] = c.Type;
+            InputLen[n] = c.InputLen;
+            OutputLen[n] = c.OutputLen;
         }
 
         public static uint DNM100_StartAllDevice(byte BoardNo)
