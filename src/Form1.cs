@@ -896,7 +896,7 @@ namespace CSharp_DNM100_Demo_5
         
         private void pbStartAllDevice_Click(object sender, EventArgs e)
         {
-            int num_ = 0;
+            int row = 0;
             // The reload comes first so the remote-device list below is built from what the card
             // holds now.
             BoardNo = Convert.ToInt32(cbxBoardId.Text.ToString());
@@ -911,13 +911,13 @@ namespace CSharp_DNM100_Demo_5
                 return;
             }
 
-            num_ = dgvConfigureTable.Rows.Count;
-            string num;
+            row = dgvConfigureTable.Rows.Count;
+            string MacID;
             // Items are appended here and cleared only by Stop All Device.
-            for (int i = 0; i < num_; i++)
+            for (int i = 0; i < row; i++)
             {
-                num = dgvConfigureTable.Rows[i].Cells["ConfigColumn_MACID"].Value.ToString();
-                cbxRemoteDeviceID.Items.Add(num);
+                MacID = dgvConfigureTable.Rows[i].Cells["ConfigColumn_MACID"].Value.ToString();
+                cbxRemoteDeviceID.Items.Add(MacID);
             }
             if (cbxRemoteDeviceID.Items.Count > 0)
                 cbxRemoteDeviceID.SelectedIndex = 0;
@@ -1040,13 +1040,13 @@ namespace CSharp_DNM100_Demo_5
         /// </summary>
         private ushort CheckIDFormat(string Str)
         {
-            ushort notHex = 16;
-            ushort match = 1;
+            ushort isHex = 16;
+            ushort isDecimal = 1;
             ushort NotMatch = 17;
 
             if (Regex.IsMatch(Str, @"^0[xX][0-9A-Fa-f]+$"))
             {
-                return notHex;
+                return isHex;
             }
             bool isNumeric;
             int R_Value;
@@ -1057,7 +1057,7 @@ namespace CSharp_DNM100_Demo_5
                 return NotMatch;
             }
 
-            return match;
+            return isDecimal;
         }
 
         /// <summary>
@@ -1130,7 +1130,7 @@ namespace CSharp_DNM100_Demo_5
         {
             ushort isDecimal = 1;
             ushort isHex = 16;
-            ushort NodeSelectedStatus;
+            ushort FormatStatus;
 
 
             if (cbxRemoteDeviceID.Text == "")
@@ -1159,10 +1159,10 @@ namespace CSharp_DNM100_Demo_5
                 string tmpInstanceID = tbInstanceID.Text.ToString();
                 string tmpAttributeID = tbAttributeID.Text.ToString();
                 // -----Check Value Format-------------------
-                NodeSelectedStatus = (ushort)(CheckIDFormat(tmpClassID) | CheckIDFormat(tmpInstanceID) | CheckIDFormat(tmpAttributeID));
+                FormatStatus = (ushort)(CheckIDFormat(tmpClassID) | CheckIDFormat(tmpInstanceID) | CheckIDFormat(tmpAttributeID));
 
                 // A mix of decimal and hex IDs ORs to 17 and is rejected here.
-                if (NodeSelectedStatus != isDecimal && NodeSelectedStatus != isHex)
+                if (FormatStatus != isDecimal && FormatStatus != isHex)
                 {
                     MessageBox.Show("Please enter valid decimal number or a Hex Number. Ex: \"0x01\" or \"1\"", "Notice");
                     return false;
@@ -1172,7 +1172,7 @@ namespace CSharp_DNM100_Demo_5
                 DesMacID = Convert.ToByte(cbxRemoteDeviceID.Text);
 
                 // -----Convert  Hex or Decimal - ClassID, InstanceID, and AttributeID
-                if (NodeSelectedStatus == isDecimal)
+                if (FormatStatus == isDecimal)
                 {
                     ClassID = Convert.ToUInt16(tmpClassID);
                     InstanceID = Convert.ToUInt16(tmpInstanceID);
@@ -1243,7 +1243,7 @@ namespace CSharp_DNM100_Demo_5
         {
             ushort isDecimal = 1;
             ushort isHex = 16;
-            ushort NodeSelectedStatus ;
+            ushort FormatStatus ;
 
             if (cbxRemoteDeviceID.Text == "")
             {
@@ -1276,9 +1276,9 @@ namespace CSharp_DNM100_Demo_5
                 string tmpInstanceID = tbInstanceID.Text.ToString();
                 string tmpAttributeID = tbAttributeID.Text.ToString();
 
-                NodeSelectedStatus = (ushort)(CheckIDFormat(tmpClassID) | CheckIDFormat(tmpInstanceID) | CheckIDFormat(tmpAttributeID));
+                FormatStatus = (ushort)(CheckIDFormat(tmpClassID) | CheckIDFormat(tmpInstanceID) | CheckIDFormat(tmpAttributeID));
 
-                if (NodeSelectedStatus != isDecimal && NodeSelectedStatus != isHex)
+                if (FormatStatus != isDecimal && FormatStatus != isHex)
                 {
                     MessageBox.Show("Please enter valid decimal number or a Hex Number. Ex: \"0x01\" or \"1\"", "Notice");
                     return false;
@@ -1288,7 +1288,7 @@ namespace CSharp_DNM100_Demo_5
                 DesMacID = Convert.ToByte(cbxRemoteDeviceID.Text.ToString());
 
                 // -----Convert  Hex or Decimal - ClassID, InstanceID, and AttributeID
-                if (NodeSelectedStatus == isDecimal)
+                if (FormatStatus == isDecimal)
                 {
                     ClassID = Convert.ToUInt16(tmpClassID);
                     InstanceID = Convert.ToUInt16(tmpInstanceID);
@@ -1304,8 +1304,8 @@ namespace CSharp_DNM100_Demo_5
                 string TmpData = tbSetAttrData.Text.ToString();
 
                 // 16 is CheckDataFormat's match code, which equals isHex.
-                NodeSelectedStatus = CheckDataFormat(TmpData);
-                if (NodeSelectedStatus != isHex)
+                FormatStatus = CheckDataFormat(TmpData);
+                if (FormatStatus != isHex)
                     return false;
 
                 string Dstr = ProcessData(TmpData);
