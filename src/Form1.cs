@@ -796,7 +796,6 @@ namespace CSharp_DNM100_Demo_5
             
             BoardNo = Convert.ToInt32(cbxBoardId.Text.ToString());
             int row = dgvScanTable.RowCount;
-            int col = dgvScanTable.ColumnCount;
 
             // Each checked scan row is sent as AddDevice followed by AddIOConnection. The I/O
             // connection is tried even when AddDevice failed.
@@ -838,7 +837,7 @@ namespace CSharp_DNM100_Demo_5
             bool IsSuccess = true;
             BoardNo = Convert.ToInt32(cbxBoardId.Text.ToString());
             // Every connection type gets FVLen 200, so the switch does not change the call below.
-            switch (Convert.ToInt32(ConnectionType))
+            switch (ConnectionType)
             {
                 case 1:
                     FVLen = 200;
@@ -998,12 +997,10 @@ namespace CSharp_DNM100_Demo_5
                 {
                     Console.WriteLine("Invalid hex data");
                     MessageBox.Show("Please enter valid hex format.\nEx: 0x00,0x01;", "Notice");
-                    Str = "";
-                    return Str;
+                    return "";
                 }
             }
-            string newStr2 = string.Join("", tmp);
-            return newStr2;
+            return string.Join("", tmp);
         }
 
         /// <summary>
@@ -1112,14 +1109,10 @@ namespace CSharp_DNM100_Demo_5
             // Bytes are printed without zero padding: 0x0A shows as "[0xA]".
             for (int i = 0; i < DataLen; i++)
             {
-                int abyte = Convert.ToInt32(Data[i]);
-                string tmpstr = abyte.ToString("X");
-
-                tbGetAttrByte.AppendText(string.Format("[0x{0}] ", tmpstr));
+                tbGetAttrByte.AppendText(string.Format("[0x{0}] ", Data[i].ToString("X")));
             }
 
-            string aarray = ByteArr2Str(Data, DataLen);
-            tbGetAttrAscii.Text = aarray;
+            tbGetAttrAscii.Text = ByteArr2Str(Data, DataLen);
         }
 
         /// <summary>
